@@ -1,0 +1,13 @@
+using VELMELIA.Data.Database.Repositories.Interfaces;
+using VELMELIA.Domain.Buildings;
+using SQLite.Net.Async;
+
+namespace VELMELIA.Data.Database.Repositories
+{
+    /// <summary>
+    /// Repository with only the generic base repository operations.
+    /// </summary>
+    public class BuildingTestRepository : BaseRepository.Repository<BuildingTest>, IBuildingTestRepository
+    {
+    }
+}

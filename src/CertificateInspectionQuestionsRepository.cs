@@ -1,0 +1,13 @@
+using VELMELIA.Data.Database.Repositories.Interfaces;
+using VELMELIA.Domain.Lookups;
+using SQLite.Net.Async;
+
+namespace VELMELIA.Data.Database.Repositories
+{
+    /// <summary>
+    /// Lookup list repository with only the generic base repository operations.
+    /// </summary>
+    public class CertificateInspectionQuestionsRepository : BaseRepository.Repository<CertificateInspectionQuestions>, ICertificateInspectionQuestionsRepository
+    {
+    }
+}
