@@ -1,0 +1,10 @@
+using SQLite;
+
+namespace VELMELIA.Domain.Buildings
+{
+    public class Building
+    {
+        [PrimaryKey]
+        public string BuildingId { get; set; }
+    }
+}

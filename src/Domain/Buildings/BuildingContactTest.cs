@@ -1,0 +1,10 @@
+using SQLite;
+
+namespace VELMELIA.Domain.Buildings
+{
+    public class BuildingContactTest
+    {
+        [PrimaryKey]
+        public string BuildingContactTestId { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using SQLite;
+
+namespace VELMELIA.Domain.Buildings
+{
+    public class BuildingUser
+    {
+        [PrimaryKey]
+        public string BuildingUserId { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using SQLite;
+
+namespace VELMELIA.Domain.Certificates
+{
+    public class CertificateInspectionObservations
+    {
+        [PrimaryKey]
+        public string ObservationId { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using SQLite;
+
+namespace VELMELIA.Domain.Certificates
+{
+    public class CertificateRow
+    {
+        [PrimaryKey]
+        public string CertificateRowId { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using SQLite;
+
+namespace VELMELIA.Domain.EstatesLookups
+{
+    public class ObservationFrom
+    {
+        [PrimaryKey]
+        public string ObservationFromId { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using SQLite;
+
+namespace VELMELIA.Domain.Profile
+{
+    public class Instrument
+    {
+        [PrimaryKey]
+        public string UserId { get; set; }
+    }
+}

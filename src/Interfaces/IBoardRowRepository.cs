@@ -1,0 +1,8 @@
+using VELMELIA.Domain.Boards;
+
+namespace VELMELIA.Data.Database.Repositories.Interfaces
+{
+    public interface IBoardRowRepository : IRepository<BoardRow>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using VELMELIA.Domain.Lookups;
+
+namespace VELMELIA.Data.Database.Repositories.Interfaces
+{
+    public interface IBsAmendmentDatesRepository : IRepository<BsAmendmentDates>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using VELMELIA.Domain.Buildings;
+
+namespace VELMELIA.Data.Database.Repositories.Interfaces
+{
+    public interface IBuildingTestRepository : IRepository<BuildingTest>
+    {
+    }
+}

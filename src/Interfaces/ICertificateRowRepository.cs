@@ -1,0 +1,8 @@
+using VELMELIA.Domain.Certificates;
+
+namespace VELMELIA.Data.Database.Repositories.Interfaces
+{
+    public interface ICertificateRowRepository : IRepository<CertificateRow>
+    {
+    }
+}

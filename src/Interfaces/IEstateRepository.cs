@@ -1,0 +1,8 @@
+using VELMELIA.Domain.Estates;
+
+namespace VELMELIA.Data.Database.Repositories.Interfaces
+{
+    public interface IEstateRepository : IRepository<EstateRow>
+    {
+    }
+}
