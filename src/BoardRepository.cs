@@ -52,10 +52,10 @@ namespace VELMELIA.Data.Database.Repositories
                     .FirstOrDefaultAsync();
             if (results != null)
             {
-                var clearSchema = await Connection.GetWithChildrenAsync<Board>(boardId);
-                if (clearSchema != null)
+                var board = await Connection.GetWithChildrenAsync<Board>(boardId);
+                if (board != null)
                 {
-                    await Connection.DeleteAsync(clearSchema, true);
+                    await Connection.DeleteAsync(board, true);
                 }
             }
         }

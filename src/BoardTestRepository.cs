@@ -56,10 +56,10 @@ namespace VELMELIA.Data.Database.Repositories
                     .FirstOrDefaultAsync();
             if (results != null)
             {
-                var clearSchema = await Connection.GetWithChildrenAsync<BoardTest>(results.BoardTestId);
-                if (clearSchema != null)
+                var boardTest = await Connection.GetWithChildrenAsync<BoardTest>(results.BoardTestId);
+                if (boardTest != null)
                 {
-                    await Connection.DeleteAsync(clearSchema, true);
+                    await Connection.DeleteAsync(boardTest, true);
                 }
             }
         }
