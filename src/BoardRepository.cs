@@ -20,8 +20,7 @@ namespace VELMELIA.Data.Database.Repositories
                     .FirstOrDefaultAsync();
             if (results != null)
             {
-                var result = await Connection.GetWithChildrenAsync<Board>(boardId);
-                return result;
+                return await Connection.GetWithChildrenAsync<Board>(boardId);
             }
             return null;
         }

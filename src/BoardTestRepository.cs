@@ -22,8 +22,7 @@ namespace VELMELIA.Data.Database.Repositories
             {
                 // Children are fetched by BoardTestId, not by the lookup pair; if several rows
                 // match the pair, only the first found is used.
-                var result = await Connection.GetWithChildrenAsync<BoardTest>(results.BoardTestId);
-                return result;
+                return await Connection.GetWithChildrenAsync<BoardTest>(results.BoardTestId);
             }
             return null;
         }

@@ -19,8 +19,7 @@ namespace VELMELIA.Data.Database.Repositories
                     .FirstOrDefaultAsync();
             if (results != null)
             {
-                var result = await Connection.GetWithChildrenAsync<Certificate>(certId);
-                return result;
+                return await Connection.GetWithChildrenAsync<Certificate>(certId);
             }
             return null;
         }

@@ -21,9 +21,7 @@ namespace VELMELIA.Data.Database.Repositories
                     .FirstOrDefaultAsync();
             if (results != null)
             {
-                var result =
-                    await Connection.GetWithChildrenAsync<CircuitPointsRcdTest>(endPointId);
-                return result;
+                return await Connection.GetWithChildrenAsync<CircuitPointsRcdTest>(endPointId);
             }
             return null;
         }
@@ -40,11 +38,8 @@ namespace VELMELIA.Data.Database.Repositories
                     .ToListAsync();
             if (results != null && results.Any())
             {
-                var result =
-                    await
-                        Connection.GetAllWithChildrenAsync<CircuitPointsRcdTest>(
-                            x => x.CircuitId == circuitId);
-                return result;
+                return await Connection.GetAllWithChildrenAsync<CircuitPointsRcdTest>(
+                    x => x.CircuitId == circuitId);
             }
             return null;
         }

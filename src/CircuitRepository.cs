@@ -18,8 +18,7 @@ namespace VELMELIA.Data.Database.Repositories
                     .FirstOrDefaultAsync();
             if (results != null)
             {
-                var result = await Connection.GetWithChildrenAsync<Circuit>(circuitId);
-                return result;
+                return await Connection.GetWithChildrenAsync<Circuit>(circuitId);
             }
 
             return null;

@@ -19,8 +19,7 @@ namespace VELMELIA.Data.Database.Repositories
                     .FirstOrDefaultAsync();
             if (results != null)
             {
-                var result = await Connection.GetWithChildrenAsync<Instrument>(userId);
-                return result;
+                return await Connection.GetWithChildrenAsync<Instrument>(userId);
             }
             return null;
         }
